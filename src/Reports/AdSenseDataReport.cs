@@ -3,7 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using GoogleAdsenseChecker.Data.ReportData;
+using static GoogleAdsenseChecker.Data.ReportData;
 using GoogleAdsenseChecker.Properties;
 
 namespace GoogleAdsenseChecker.Reports {
