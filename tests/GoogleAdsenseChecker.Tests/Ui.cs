@@ -83,6 +83,14 @@ namespace GoogleAdsenseChecker.Tests
             return true;
         }
 
+        /// <summary>
+        /// The text of the newest tray balloon still showing, or null.
+        /// </summary>
+        public static string Balloon()
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "BalloonWindow").Select(f => f.Text).LastOrDefault();
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
