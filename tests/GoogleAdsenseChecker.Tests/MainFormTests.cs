@@ -23,7 +23,7 @@ namespace GoogleAdsenseChecker.Tests
             return form;
         }
 
-        private static void close(frmMain form)
+        internal static void Close(frmMain form)
         {
             Settings.Default.PropertyChanged -= (PropertyChangedEventHandler)Delegate.CreateDelegate(typeof(PropertyChangedEventHandler), form, "Default_PropertyChanged");
             form.Dispose();
@@ -44,7 +44,7 @@ namespace GoogleAdsenseChecker.Tests
                 Assert.Equal("0 days left in your trial period", Ui.Field<ToolStripStatusLabel>(form, "toolStripStatusLabelTrial").Text);
                 Assert.NotNull(form.Icon);
                 Assert.NotNull(Ui.Field<NotifyIcon>(form, "notifyIcon").Icon);
-                close(form);
+                Close(form);
             });
         }
 
@@ -70,7 +70,7 @@ namespace GoogleAdsenseChecker.Tests
                 Ui.Field<ToolStripButton>(form, "toolStripButtonRefreshNow").PerformClick();
                 Assert.True(Ui.WaitFor(() => status(form).StartsWith("Last update: ")));
                 Assert.Equal(played, Ui.Field<DateTime>(form, "_lastSoundPlayed"));
-                close(form);
+                Close(form);
             });
         }
 
@@ -82,7 +82,7 @@ namespace GoogleAdsenseChecker.Tests
                 StandIn.PointProgramAtIt("wrong");
                 frmMain form = open();
                 Assert.Equal("Last error: The username or password you entered is incorrect", status(form));
-                close(form);
+                Close(form);
             });
         }
 
@@ -114,7 +114,7 @@ namespace GoogleAdsenseChecker.Tests
                 finally
                 {
                     Settings.Default.RefreshInterval = 600000;
-                    close(form);
+                    Close(form);
                 }
             });
         }
@@ -149,7 +149,7 @@ namespace GoogleAdsenseChecker.Tests
 
                 ZedGraph.GraphPane pane = Ui.Field<DevExpress.XtraCharts.ChartControl>(Ui.Field<AdSenseGraphReport>(form, "adSenseGraphReport"), "chartControl").GraphPane;
                 Assert.Equal(days.Length, pane.CurveList[0].Points.Count);
-                close(form);
+                Close(form);
             });
         }
 
@@ -169,7 +169,7 @@ namespace GoogleAdsenseChecker.Tests
                 ListView list = Ui.Field<ListView>(Ui.Field<AdSensePaymentReport>(form, "adSensePaymentReport"), "lvPayments");
                 Assert.Equal(new[] { "Payment 50", "Payment 20" }, list.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
                 Assert.Equal("$10.00", list.Items[0].SubItems[2].Text);
-                close(form);
+                Close(form);
             });
         }
     }

@@ -101,11 +101,16 @@ namespace GoogleAdsenseChecker.Tests
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
         }
 
+        /// <summary>
+        /// Answers No to each message box, keeping its text, and closes any other modal dialog,
+        /// keeping its caption and the texts of its labels.
+        /// </summary>
         private static void answerMessageBoxes()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
             {
-                Messages.Add(Field<string>(form, "msgbox_text"));
+                Messages.Add(form.GetType().Name == "MessageBoxForm" ? Field<string>(form, "msgbox_text")
+                    : string.Join("|", new[] { form.Text }.Concat(form.Controls.OfType<Label>().Select(l => l.Text))));
                 form.DialogResult = DialogResult.No;
             }
         }
