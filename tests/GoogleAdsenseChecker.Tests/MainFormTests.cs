@@ -1,6 +1,10 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GoogleAdsenseChecker.Properties;
@@ -170,6 +174,114 @@ namespace GoogleAdsenseChecker.Tests
                 Assert.Equal(new[] { "Payment 50", "Payment 20" }, list.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
                 Assert.Equal("$10.00", list.Items[0].SubItems[2].Text);
                 Close(form);
+            });
+        }
+
+        [Fact]
+        public void UpdateCheckOffersANewerVersionAndSaysWhenThisIsTheLatest()
+        {
+            Ui.Run(() =>
+            {
+                StandIn.PointProgramAtIt();
+                Settings.Default.CheckForUpdates = true;
+                IWebProxy systemProxy = WebRequest.DefaultWebProxy;
+                using (VersionFileProxy versionFile = new VersionFileProxy("9.9.9.9"))
+                {
+                    WebRequest.DefaultWebProxy = versionFile.Proxy;
+                    try
+                    {
+                        frmMain form = open();
+                        Assert.True(Ui.WaitFor(() => Ui.Messages.Count == 1));
+                        Assert.Equal("A newer version (9.9.9.9) is available.\r\nDo you want to download it?", Ui.Messages[0]);
+                        Assert.StartsWith("GET " + Resources.LatestVersionFile + "?", versionFile.Requests[0]);
+                        Assert.False(Ui.Field<System.Windows.Forms.Timer>(form, "timerCheckForUpdates").Enabled);
+
+                        versionFile.Version = "1.0.0.0";
+                        Ui.Field<ToolStripMenuItem>(form, "checkForUpdatesToolStripMenuItem").PerformClick();
+                        Assert.True(Ui.WaitFor(() => Ui.Messages.Count == 2));
+                        Assert.Equal("You are using the latest version.", Ui.Messages[1]);
+                        Close(form);
+                    }
+                    finally
+                    {
+                        WebRequest.DefaultWebProxy = systemProxy;
+                        Settings.Default.CheckForUpdates = false;
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void ClosingHidesToTheTrayUntilReportsShowsItOnceAUserIsSet()
+        {
+            Ui.Run(() =>
+            {
+                StandIn.PointProgramAtIt();
+                frmMain form = open();
+                ToolStripMenuItem reports = Ui.Field<ToolStripMenuItem>(form, "reportsToolStripMenuItem");
+                form.Close();
+                Assert.False(form.Visible);
+                Settings.Default.Username = "";
+                reports.PerformClick();
+                Assert.False(form.Visible);
+                Settings.Default.Username = StandIn.Email;
+                reports.PerformClick();
+                Assert.True(form.Visible);
+                Close(form);
+            });
+        }
+
+        [Fact]
+        public void TrialBannerAlternatesAndPurchaseLinksHandTheirAddressesOn()
+        {
+            Ui.Run(() =>
+            {
+                StandIn.PointProgramAtIt();
+                frmMain form = open();
+                PictureBox banner = Ui.Field<PictureBox>(form, "pbBanner");
+                Assert.Equal(70, Ui.Field<TableLayoutPanel>(form, "tableLayoutPanelMain").RowStyles[0].Height);
+                Assert.True(Ui.Field<LinkLabel>(form, "lnkPurchaseNow").Visible);
+                Assert.Equal("banner1", banner.Tag);
+                System.Windows.Forms.Timer timerBanner = Ui.Field<System.Windows.Forms.Timer>(form, "timerBanner");
+                timerBanner.Interval = 50;
+                Assert.True(Ui.WaitFor(() => "banner2".Equals(banner.Tag)));
+                Assert.True(Ui.WaitFor(() => "banner1".Equals(banner.Tag)));
+                timerBanner.Stop();
+
+                // Mono first tries an address as a program path under the working directory: the
+                // programs put there note which address was handed on, and none is opened.
+                string directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                string opened = Path.Combine(directory, "opened.txt");
+                foreach (string url in new[] { Resources.BlackHatTechniquesURL, Resources.MainURL })
+                {
+                    string program = Path.Combine(directory, url.Replace("://", ":/"));
+                    Directory.CreateDirectory(Path.GetDirectoryName(program));
+                    File.WriteAllText(program, "#!/bin/sh\necho " + url + " >> " + opened + "\n");
+                    Process.Start("chmod", "+x " + program).WaitForExit();
+                }
+                string workingDirectory = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = directory;
+                try
+                {
+                    MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                    click.Invoke(banner, new object[] { EventArgs.Empty });
+                    Assert.True(Ui.WaitFor(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 1));
+                    timerBanner.Start();
+                    Assert.True(Ui.WaitFor(() => "banner2".Equals(banner.Tag)));
+                    timerBanner.Stop();
+                    click.Invoke(banner, new object[] { EventArgs.Empty });
+                    Assert.True(Ui.WaitFor(() => File.ReadAllLines(opened).Length == 2));
+                    Assert.Equal(new[] { Resources.BlackHatTechniquesURL, Resources.MainURL }, File.ReadAllLines(opened));
+
+                    LinkLabel buyNow = Ui.Field<LinkLabel>(form, "lnkPurchaseNow");
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(buyNow, new object[] { new LinkLabelLinkClickedEventArgs(buyNow.Links[0]) });
+                    Assert.Equal(new[] { "Cannot find the specified file" }, Ui.Messages);
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = workingDirectory;
+                    Close(form);
+                }
             });
         }
     }

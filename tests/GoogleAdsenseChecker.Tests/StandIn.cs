@@ -111,4 +111,54 @@ namespace GoogleAdsenseChecker.Tests
             listener.Close();
         }
     }
+
+    /// <summary>
+    /// A loopback web proxy that answers every request with the version file's text and keeps
+    /// the request lines it was sent.
+    /// </summary>
+    internal sealed class VersionFileProxy : IDisposable
+    {
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        public readonly List<string> Requests = new List<string>();
+        public string Version;
+
+        public VersionFileProxy(string version)
+        {
+            Version = version;
+            listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    try
+                    {
+                        using (TcpClient client = listener.AcceptTcpClient())
+                        using (StreamReader reader = new StreamReader(client.GetStream()))
+                        {
+                            Requests.Add(reader.ReadLine());
+                            while (reader.ReadLine() != "")
+                            {
+                            }
+                            byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + Version.Length + "\r\nConnection: close\r\n\r\n" + Version);
+                            client.GetStream().Write(answer, 0, answer.Length);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public WebProxy Proxy
+        {
+            get { return new WebProxy("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port, true); }
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
+        }
+    }
 }

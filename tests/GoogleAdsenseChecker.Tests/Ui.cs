@@ -96,11 +96,6 @@ namespace GoogleAdsenseChecker.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        public static void Call(object owner, string method, params object[] args)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
         /// <summary>
         /// Answers No to each message box, keeping its text, and closes any other modal dialog,
         /// keeping its caption and the texts of its labels.
