@@ -227,6 +227,9 @@ namespace GoogleAdsenseChecker.Tests
                 Settings.Default.Username = StandIn.Email;
                 reports.PerformClick();
                 Assert.True(form.Visible);
+
+                Ui.Field<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+                Assert.True(Ui.WaitFor(() => form.IsDisposed));
                 Close(form);
             });
         }
