@@ -23,6 +23,9 @@ namespace GoogleAdsenseChecker.Tests
         static Ui()
         {
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
+            // The test runner's threads wait on this one; the workers and web requests of the
+            // program must not wait for the pool to grow.
+            ThreadPool.SetMinThreads(16, 16);
             Thread thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -42,22 +45,23 @@ namespace GoogleAdsenseChecker.Tests
         public static void Run(Action body)
         {
             Exception error = null;
-            using (ManualResetEvent done = new ManualResetEvent(false))
+            ManualResetEvent done = new ManualResetEvent(false);
+            queue.Add(() =>
             {
-                queue.Add(() =>
+                try
                 {
-                    try
-                    {
-                        Messages.Clear();
-                        body();
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                    done.Set();
-                });
-                done.WaitOne();
+                    Messages.Clear();
+                    body();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                done.Set();
+            });
+            if (!done.WaitOne(TimeSpan.FromMinutes(3)))
+            {
+                throw new TimeoutException("The test body did not end within 3 minutes.");
             }
             if (error != null)
             {
