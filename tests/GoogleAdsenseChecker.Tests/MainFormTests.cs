@@ -255,7 +255,7 @@ namespace GoogleAdsenseChecker.Tests
                 // programs put there note which address was handed on, and none is opened.
                 string directory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                 string opened = Path.Combine(directory, "opened.txt");
-                foreach (string url in new[] { Resources.BlackHatTechniquesURL, Resources.MainURL })
+                foreach (string url in new[] { Resources.BlackHatTechniquesURL, Resources.MainURL, Resources.PurchaseURL })
                 {
                     string program = Path.Combine(directory, url.Replace("://", ":/"));
                     Directory.CreateDirectory(Path.GetDirectoryName(program));
@@ -274,10 +274,14 @@ namespace GoogleAdsenseChecker.Tests
                     timerBanner.Stop();
                     click.Invoke(banner, new object[] { EventArgs.Empty });
                     Assert.True(Ui.WaitFor(() => File.ReadAllLines(opened).Length == 2));
-                    Assert.Equal(new[] { Resources.BlackHatTechniquesURL, Resources.MainURL }, File.ReadAllLines(opened));
-
                     LinkLabel buyNow = Ui.Field<LinkLabel>(form, "lnkPurchaseNow");
-                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(buyNow, new object[] { new LinkLabelLinkClickedEventArgs(buyNow.Links[0]) });
+                    MethodInfo linkClick = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic);
+                    linkClick.Invoke(buyNow, new object[] { new LinkLabelLinkClickedEventArgs(buyNow.Links[0]) });
+                    Assert.True(Ui.WaitFor(() => File.ReadAllLines(opened).Length == 3));
+                    Assert.Equal(new[] { Resources.BlackHatTechniquesURL, Resources.MainURL, Resources.PurchaseURL }, File.ReadAllLines(opened));
+
+                    File.Delete(Path.Combine(directory, Resources.PurchaseURL.Replace("://", ":/")));
+                    linkClick.Invoke(buyNow, new object[] { new LinkLabelLinkClickedEventArgs(buyNow.Links[0]) });
                     Assert.Equal(new[] { "Cannot find the specified file" }, Ui.Messages);
                 }
                 finally
