@@ -109,7 +109,10 @@ namespace GoogleAdsenseChecker
         private void printRow(Graphics graphics, string[] texts, Font font, Color backColor, float x, float y, float height, float scale)
         {
             using (SolidBrush backBrush = new SolidBrush(backColor))
+            using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
             {
+                format.LineAlignment = StringAlignment.Center;
+                format.Trimming = StringTrimming.EllipsisCharacter;
                 for (int i = 0; i < Columns.Count; i++)
                 {
                     RectangleF cell = new RectangleF(x, y, Columns[i].Width * scale, height);
@@ -117,14 +120,9 @@ namespace GoogleAdsenseChecker
                     graphics.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
                     if (i < texts.Length)
                     {
-                        using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
-                        {
-                            format.LineAlignment = StringAlignment.Center;
-                            format.Alignment = Columns[i].TextAlign == HorizontalAlignment.Right ? StringAlignment.Far
-                                : Columns[i].TextAlign == HorizontalAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
-                            format.Trimming = StringTrimming.EllipsisCharacter;
-                            graphics.DrawString(texts[i], font, Brushes.Black, cell, format);
-                        }
+                        format.Alignment = Columns[i].TextAlign == HorizontalAlignment.Right ? StringAlignment.Far
+                            : Columns[i].TextAlign == HorizontalAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
+                        graphics.DrawString(texts[i], font, Brushes.Black, cell, format);
                     }
                     x += cell.Width;
                 }
