@@ -49,7 +49,16 @@ namespace GoogleAdsenseChecker
 
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Rectangle bounds = e.MarginBounds;
+            // A printed page is drawn in points, as printer graphics under Mono place text in
+            // points whatever the page unit; a preview keeps the page's own unit. The margins
+            // and the column widths come in hundredths of an inch.
+            float unit = 1f;
+            if (!printDocument.PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                unit = 0.72f;
+            }
+            RectangleF bounds = new RectangleF(e.MarginBounds.X * unit, e.MarginBounds.Y * unit, e.MarginBounds.Width * unit, e.MarginBounds.Height * unit);
             float y = bounds.Top;
 
             // The title heads the first page only.
@@ -67,7 +76,7 @@ namespace GoogleAdsenseChecker
             {
                 totalWidth += column.Width;
             }
-            float scale = FitToPage && totalWidth > 0 ? (float)bounds.Width / totalWidth : 1f;
+            float scale = FitToPage && totalWidth > 0 ? bounds.Width / totalWidth : unit;
 
             using (Font headerFont = new Font(Font, FontStyle.Bold))
             {

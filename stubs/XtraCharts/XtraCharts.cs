@@ -358,6 +358,9 @@ namespace DevExpress.XtraCharts.Printing
 
 namespace DevExpress.XtraPrinting
 {
+    using System;
+    using System.Drawing;
+    using System.Drawing.Printing;
     using DevExpress.XtraCharts;
     using DevExpress.XtraCharts.Printing;
 
@@ -365,12 +368,25 @@ namespace DevExpress.XtraPrinting
     {
         /// <summary>
         /// Prints the chart through ZedGraph's print dialog; Zoom fills the page keeping the
-        /// chart's proportions.
+        /// chart's proportions. The page gets an image of the chart at 300 dpi: printer graphics
+        /// under Mono place text in points whatever the page unit, which cuts ZedGraph's labels.
         /// </summary>
         public static void ShowPrintDialog(ChartControl chart)
         {
-            chart.IsPrintFillPage = chart.OptionsPrint.SizeMode == PrintSizeMode.Zoom;
-            chart.IsPrintKeepAspectRatio = true;
+            chart.PrintDocument = new PrintDocument();
+            chart.PrintDocument.PrintPage += delegate(object sender, PrintPageEventArgs e)
+            {
+                SizeF size = chart.MasterPane.Rect.Size;
+                if (chart.OptionsPrint.SizeMode == PrintSizeMode.Zoom)
+                {
+                    float ratio = Math.Min(e.MarginBounds.Width / size.Width, e.MarginBounds.Height / size.Height);
+                    size = new SizeF(size.Width * ratio, size.Height * ratio);
+                }
+                using (Bitmap image = chart.MasterPane.GetImage((int)size.Width * 3, (int)size.Height * 3, 300, true))
+                {
+                    e.Graphics.DrawImage(image, e.MarginBounds.Left, e.MarginBounds.Top, size.Width, size.Height);
+                }
+            };
             chart.DoPrint();
         }
     }

@@ -90,7 +90,7 @@ namespace GoogleAdsenseChecker.Tests
                     Assert.InRange(pages.Count, 2, 49);
                     foreach (Bitmap page in pages)
                     {
-                        Assert.Contains(Enumerable.Range(100, 900), y => page.GetPixel(400, y).ToArgb() != Color.White.ToArgb());
+                        Assert.Contains(Enumerable.Range(100, 650), x => Enumerable.Range(100, 900).Any(y => page.GetPixel(x, y).R < 100));
                     }
                 }
             });
@@ -103,6 +103,7 @@ namespace GoogleAdsenseChecker.Tests
         private static List<Bitmap> printedPages(PrintableListView list)
         {
             PrintDocument document = Ui.Field<PrintDocument>(list, "printDocument");
+            document.PrintController = new PreviewPrintController();
             BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
             typeof(PrintDocument).GetMethod("OnBeginPrint", flags).Invoke(document, new object[] { new PrintEventArgs() });
             List<Bitmap> pages = new List<Bitmap>();
