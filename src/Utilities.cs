@@ -137,8 +137,9 @@ namespace GoogleAdsenseChecker
             //  get headers
             foreach (ColumnHeader header in list.Columns)
             {
-                // Every field is wrapped in double quotes, and each line ends with CRLF.
-                builder.AppendFormat("\"{0}\",", header.Text);
+                // Every field is wrapped in double quotes, a quote inside it is doubled, and each
+                // line ends with CRLF.
+                builder.AppendFormat("\"{0}\",", header.Text.Replace("\"", "\"\""));
             }
             // remove trailing comma
             builder.Remove(builder.Length - 1, 1);
@@ -153,7 +154,7 @@ namespace GoogleAdsenseChecker
                 // with the headers.
                 foreach (ListViewItem.ListViewSubItem subItem in item.SubItems)
                 {
-                    builder.AppendFormat("\"{0}\",", subItem.Text);
+                    builder.AppendFormat("\"{0}\",", subItem.Text.Replace("\"", "\"\""));
                 }
                 // remove trailing comma
                 builder.Remove(builder.Length - 1, 1);

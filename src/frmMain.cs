@@ -97,6 +97,7 @@ namespace GoogleAdsenseChecker
             if (Settings.Default.CheckForUpdates)
             {
                 // false suppresses the "latest version" message when no update exists.
+                checkForUpdatesToolStripMenuItem.Enabled = false;
                 backgroundCheckForUpdates.RunWorkerAsync(false);
             }
         }
@@ -258,9 +259,9 @@ namespace GoogleAdsenseChecker
 
                     if (todayEarnings >= Settings.Default.PlaySoundThreshold)
                     {
-                        // Plays at most once a day. The day-of-month of the last play is compared
-                        // with today's.
-                        if (DateTime.Now.Day != _lastSoundPlayed.Day)
+                        // Plays at most once a day. The date of the last play is compared with
+                        // today's.
+                        if (DateTime.Today != _lastSoundPlayed.Date)
                         {
                             using (SoundPlayer soundPlayer = new SoundPlayer(Resources.CashRegister))
                             {
@@ -613,13 +614,19 @@ namespace GoogleAdsenseChecker
         private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // true shows the "latest version" message even when no update exists. The timer and
-            // Load pass false.
+            // Load pass false. The item stays disabled while a check runs, because RunWorkerAsync
+            // throws if the worker is still busy; the completed handler enables it again.
+            checkForUpdatesToolStripMenuItem.Enabled = false;
             backgroundCheckForUpdates.RunWorkerAsync(true);
         }
 
         private void timerCheckForUpdates_Tick(object sender, EventArgs e)
         {
-            backgroundCheckForUpdates.RunWorkerAsync(false);
+            if (!backgroundCheckForUpdates.IsBusy)
+            {
+                checkForUpdatesToolStripMenuItem.Enabled = false;
+                backgroundCheckForUpdates.RunWorkerAsync(false);
+            }
         }
 
         private void backgroundCheckForUpdates_DoWork(object sender, DoWorkEventArgs e)
@@ -640,6 +647,7 @@ namespace GoogleAdsenseChecker
 
         private void backgroundCheckForUpdates_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            checkForUpdatesToolStripMenuItem.Enabled = true;
             // Failed checks are dropped without any message, even when started from the menu.
             if (e.Error == null)
             {

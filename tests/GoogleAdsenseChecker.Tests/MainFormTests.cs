@@ -190,7 +190,11 @@ namespace GoogleAdsenseChecker.Tests
                     WebRequest.DefaultWebProxy = versionFile.Proxy;
                     try
                     {
+                        versionFile.Answering.Reset();
                         frmMain form = open();
+                        // Choosing the menu item while the startup check is still downloading.
+                        Ui.Field<ToolStripMenuItem>(form, "checkForUpdatesToolStripMenuItem").PerformClick();
+                        versionFile.Answering.Set();
                         Assert.True(Ui.WaitFor(() => Ui.Messages.Count == 1));
                         Assert.Equal("A newer version (9.9.9.9) is available.\r\nDo you want to download it?", Ui.Messages[0]);
                         Assert.StartsWith("GET " + Resources.LatestVersionFile + "?", versionFile.Requests[0]);

@@ -121,6 +121,8 @@ namespace GoogleAdsenseChecker.Tests
         private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         public readonly List<string> Requests = new List<string>();
         public string Version;
+        /// <summary>Reset, the proxy holds its answers until it is set again.</summary>
+        public readonly ManualResetEvent Answering = new ManualResetEvent(true);
 
         public VersionFileProxy(string version)
         {
@@ -139,6 +141,7 @@ namespace GoogleAdsenseChecker.Tests
                             while (reader.ReadLine() != "")
                             {
                             }
+                            Answering.WaitOne();
                             byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + Version.Length + "\r\nConnection: close\r\n\r\n" + Version);
                             client.GetStream().Write(answer, 0, answer.Length);
                         }
