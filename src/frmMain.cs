@@ -233,11 +233,11 @@ namespace GoogleAdsenseChecker
             adSense.Login(Settings.Default.Username, Settings.Default.Password);
 
             ReportData today = adSense.GetSummaryReports(AdSense.SimpleDateRange.Today);
-            ReportData thisMonth = adSense.GetSummaryReports(AdSense.SimpleDateRange.LastMonth);
+            ReportData lastMonth = adSense.GetSummaryReports(AdSense.SimpleDateRange.LastMonth);
 
             // The order is fixed: [0] today, [1] last month. The completed handler reads them by
             // index.
-            e.Result = new ReportData[] { today, thisMonth };
+            e.Result = new ReportData[] { today, lastMonth };
         }
 
         private void backgroundRefreshNow_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
