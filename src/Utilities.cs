@@ -32,12 +32,12 @@ namespace GoogleAdsenseChecker
         /// <summary>
         /// Method used to set desired application startup type : normal or hidden (in tray)
         /// </summary>
-        public static void SetApplicationStarup(bool remove)
+        public static void SetApplicationStarup(bool runAtStartup)
         {
             using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(REGISTRY_STARTUP_KEY, true))
             {
                 string executableName = Assembly.GetExecutingAssembly().Location;
-                if (remove)
+                if (runAtStartup)
                 {
                     // A true argument writes the Run entry with the -hide switch, so the program
                     // starts in the tray at logon.
