@@ -89,7 +89,7 @@ namespace GoogleAdsenseChecker
             bool changed = false;
             // The value starts above zero so the positive-amount check below passes when the sound
             // alert is off and no amount is parsed.
-            decimal test = 0.1M;
+            decimal threshold = 0.1M;
 
             if (txtUsername.Text.Trim() == string.Empty)
             {
@@ -105,13 +105,13 @@ namespace GoogleAdsenseChecker
             }
             // The threshold is only validated, and later saved, while the sound alert is checked;
             // otherwise the stored threshold is kept.
-            if (cbPlaySound.Checked && !decimal.TryParse(txtPlaySoundThreshold.Text.Trim(), out test))
+            if (cbPlaySound.Checked && !decimal.TryParse(txtPlaySoundThreshold.Text.Trim(), out threshold))
             {
                 MessageBox.Show("Please enter a valid amount", "Validation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtPlaySoundThreshold.Focus();
                 return;
             }
-            if (test <= 0)
+            if (threshold <= 0)
             {
                 MessageBox.Show("Please enter an amount larger than 0", "Validation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtPlaySoundThreshold.Focus();
@@ -166,7 +166,7 @@ namespace GoogleAdsenseChecker
             Settings.Default.PlaySound = cbPlaySound.Checked;
             if (cbPlaySound.Checked)
             {
-                Settings.Default.PlaySoundThreshold = test;
+                Settings.Default.PlaySoundThreshold = threshold;
             }
             // The code is stored trimmed, matching the trimmed comparison made on the next save.
             Settings.Default.LicenseCode = txtRegistrationCode.Text.Trim();
